@@ -1,0 +1,39 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class GameScore : MonoBehaviour {
+    Text scoreTextUI;
+    int score;
+
+	public int Score
+    {   get
+        {
+            return score;
+        }
+        set
+        {
+            score = value;
+            UpdateScoreTextUI();
+        }
+    }
+
+	// Use this for initialization
+	void Start () {
+        // The Text is taken in Start, so Score must not be assigned before Start runs or the text
+        // update has no target.
+        scoreTextUI = GetComponent<Text>();
+	}
+
+    void UpdateScoreTextUI()
+    {
+        string temp;
+        // The score is padded to seven digits with leading zeros, so 42 displays as 0000042.
+        temp = string.Format("{0:0000000}", score);
+        scoreTextUI.text = temp;
+    }
+
+    // Update is called once per frame
+    void Update () {
+		
+	}
+}
