@@ -4,7 +4,7 @@ public class BossGun : MonoBehaviour {
         public GameObject EnemyBulletGo;
         public float fireRate;
     void Start () {
-        InvokeRepeating("FireEnemyBullet", 1f, fireRate);
+        Invoke("FireEnemyBullet", 1f);
     }
 
     // Update is called once per frame
@@ -22,5 +22,6 @@ public class BossGun : MonoBehaviour {
             Vector2 direction = playerShip.transform.position - bulletEnemy.transform.position;
             bulletEnemy.GetComponent<EnemyBullet>().SetDirection(direction);
         }
+        Invoke("FireEnemyBullet", fireRate);
     }
 }

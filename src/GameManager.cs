@@ -95,7 +95,7 @@ public class GameManager : MonoBehaviour {
         ADtoLoad = true;
 
         RewardedVideoToLoad = true;
-        timeLeft = System.Convert.ToInt32(PlayerPrefs.GetString("RewardTimer"));
+        timeLeft = System.Convert.ToInt32(PlayerPrefs.GetString("RewardTimer", "0"));
         if (timeLeft != 0)
         {
             RewardButton.GetComponent<Button>().interactable = false;
@@ -249,8 +249,9 @@ public class GameManager : MonoBehaviour {
                 HighScoreButton.SetActive(true);
                 RewardButton.SetActive(true);
                 CharacterButton.SetActive(true);
-                // timeLeft is read once in Start from the saved RewardTimer string, so a nonzero
-                // value keeps the reward button disabled on every return to the title screen.
+                // The saved RewardTimer is read again here, so a countdown that has ended leaves
+                // the reward button enabled on the return to the title screen.
+                timeLeft = System.Convert.ToInt32(PlayerPrefs.GetString("RewardTimer", "0"));
                 if (timeLeft != 0)
                 {
                     RewardButton.GetComponent<Button>().interactable = false;
@@ -317,6 +318,7 @@ public class GameManager : MonoBehaviour {
                 Detect25Once = false;
                 Detect80Once = false;
                 CheckActiveBoss = false;
+                CheckActiveBoss2 = false;
 
                 //Returns bgm to the ordinary classes
                 if (BackgroundMusicManager.GetComponent<BackgroundMusicManager>().audio1.clip != BackgroundMusicManager.GetComponent<BackgroundMusicManager>().otherClip[0])

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class MissileLauncher : MonoBehaviour {
+    public GameObject SeekingMissile;
+
+    public void LaunchMissile () {
+        GameObject missile = (GameObject)Instantiate(SeekingMissile);
+        missile.transform.position = transform.position;
+    }
+}

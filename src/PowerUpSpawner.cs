@@ -1,0 +1,9 @@
+public class PowerUpSpawner : EnemySpawner {
+    public void ScheduledPowerUpSpawner () {
+        ScheduledEnemySpawner();
+    }
+
+    public void UnscheduledPowerUpSpawner () {
+        UnscheduledEnemySpawner();
+    }
+}

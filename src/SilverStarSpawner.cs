@@ -1,0 +1,9 @@
+public class SilverStarSpawner : EnemySpawner {
+    public void ScheduledSilverStarSpawner () {
+        ScheduledEnemySpawner();
+    }
+
+    public void UnscheduledSilverStarSpawner () {
+        UnscheduledEnemySpawner();
+    }
+}

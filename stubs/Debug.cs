@@ -1,0 +1,7 @@
+// Stands in for the Unity engine: Debug.Log prints.
+namespace UnityEngine;
+
+public static class Debug
+{
+    public static void Log(object message) => System.Console.WriteLine(message);
+}

@@ -1,0 +1,7 @@
+// Stands in for the Unity engine: EventSystems.IPointerDownHandler.
+namespace UnityEngine.EventSystems;
+
+public interface IPointerDownHandler
+{
+    void OnPointerDown(PointerEventData eventData);
+}

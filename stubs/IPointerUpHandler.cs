@@ -1,0 +1,7 @@
+// Stands in for the Unity engine: EventSystems.IPointerUpHandler.
+namespace UnityEngine.EventSystems;
+
+public interface IPointerUpHandler
+{
+    void OnPointerUp(PointerEventData eventData);
+}

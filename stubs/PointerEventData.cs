@@ -1,0 +1,6 @@
+// Stands in for the Unity engine: EventSystems.PointerEventData.
+namespace UnityEngine.EventSystems;
+
+public class PointerEventData
+{
+}

@@ -1,0 +1,7 @@
+// Stands in for the Unity engine: RectTransform.
+namespace UnityEngine;
+
+public class RectTransform : Transform
+{
+    public Vector2 anchoredPosition;
+}

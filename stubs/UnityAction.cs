@@ -1,0 +1,4 @@
+// Stands in for the Unity engine: Events.UnityAction.
+namespace UnityEngine.Events;
+
+public delegate void UnityAction();
