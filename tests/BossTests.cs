@@ -69,14 +69,14 @@ public class BossTests : GameTest
         GameObject[] bullets = GameObject.FindGameObjectsWithTag("EnemyBulletTag").Where(b => b.name == "SpiralBullet(Clone)").ToArray();
         float[] distances = bullets.Select(b => Distance(b, boss)).ToArray();
         Assert.True(bullets.Length >= 4);
-        Assert.Equal(bullets.Length, bullets.Select(b => Vector2Angle(b, boss)).Distinct().Count());
+        Assert.Equal(bullets.Length, bullets.Select(b => Angle(b, boss)).Distinct().Count());
         Do("wait 0.2");
         Assert.All(bullets.Zip(distances), p => Assert.True(Distance(p.First, boss) > p.Second));
         Do("wait 4");
         Assert.All(bullets, b => Assert.True(b == null));
     }
 
-    static int Vector2Angle(GameObject bullet, GameObject boss)
+    static int Angle(GameObject bullet, GameObject boss)
     {
         Vector2 d = bullet.transform.position - boss.transform.position;
         return (int)(System.MathF.Atan2(d.y, d.x) * 180f / System.MathF.PI);

@@ -50,7 +50,6 @@ public class TitleTests : GameTest
     static void AssertArms(string sprite, float speed, string bullet, string blade, string missile)
     {
         GameObject player = GameObject.Find("GameManager").GetComponent<GameManager>().playerShip;
-        OnHoldButton shoot = Find("ShootButton") == null ? null : Find("ShootButton").GetComponent<OnHoldButton>();
         Assert.Equal(sprite, player.GetComponent<SpriteRenderer>().sprite.name);
         Assert.Equal(speed, player.GetComponent<PlayerControl>().speed);
         Assert.Equal(bullet, player.GetComponent<PlayerControl>().PlayerBulletGo.name);
