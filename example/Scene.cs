@@ -13,6 +13,7 @@ public static class Scene
     {
         Host.Reset();
         named = new Dictionary<string, GameObject>();
+
         // Prefabs
         GameObject enemyBullet = Make("EnemyBullet", "EnemyBulletTag");
         enemyBullet.AddComponent<EnemyBullet>();
