@@ -53,9 +53,7 @@ public static class Scene
         GameObject spiralBullet = Make("SpiralBullet", "EnemyBulletTag");
         spiralBullet.AddComponent<BulletSpiral>().speed = 3f;
         spiralBullet.AddComponent<BulletDestroyer>();
-        // Its forward lies in the screen's plane, so that the bullets fly outward as the boss turns.
         GameObject spiralShooter = Make("BossSpiralShoot", "Untagged", rotationBoss);
-        spiralShooter.transform.localRotation = Quaternion.Euler(90f, 0f, 0f);
         BossSpiralShoot shoot = spiralShooter.AddComponent<BossSpiralShoot>();
         shoot.bullet = spiralBullet;
         shoot.shotDelay = 0.2f;

@@ -16,7 +16,7 @@ public class BossControl : MonoBehaviour {
 
     }
 void OnTriggerEnter2D(Collider2D col) {
-        if (col.tag == "PlayerBulletTag") {
+        if (col.tag == "PlayerBulletTag" && armor > 0) {
             armor--;
             if (armor <= 1200 && armor > 0) {
 BossGun.GetComponent<BossGun>().fireRate = 0.5f;
@@ -27,7 +27,7 @@ BossGun.GetComponent<BossGun>().fireRate = 0.5f;
                 scoreUITextGo.GetComponent<GameScore>().Score += 25000;
                 Destroy(gameObject);
             }
-        } else if (col.tag == "ChargeBulletTag") {
+        } else if (col.tag == "ChargeBulletTag" && armor > 0) {
             armor = armor - 50;
             if (armor <= 1200 && armor > 0) {
 BossGun.GetComponent<BossGun>().fireRate = 0.5f;

@@ -7,7 +7,7 @@ public class BulletSpiral : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-transform.position += transform.forward * speed * Time.deltaTime;
+transform.position += transform.up * speed * Time.deltaTime;
         
         Vector2 ViewportDownLeft = Camera.main.ViewportToWorldPoint(new Vector2(0f, 0f));
         Vector2 ViewportUpperRight = Camera.main.ViewportToWorldPoint(new Vector2(1f, 1f));

@@ -319,6 +319,12 @@ public class GameManager : MonoBehaviour {
                 Detect80Once = false;
                 CheckActiveBoss = false;
                 CheckActiveBoss2 = false;
+                // A boss warning still running ends here, so its boss does not appear after the run.
+                CancelInvoke("ShowBoss");
+                CancelInvoke("ShowBoss2");
+                WarningText.SetActive(false);
+                WarningPanel.SetActive(false);
+                WarningSoundObject.GetComponent<AudioSource>().Stop();
 
                 //Returns bgm to the ordinary classes
                 if (BackgroundMusicManager.GetComponent<BackgroundMusicManager>().audio1.clip != BackgroundMusicManager.GetComponent<BackgroundMusicManager>().otherClip[0])

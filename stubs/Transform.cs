@@ -22,7 +22,7 @@ public class Transform : Component
         set => localRotation = parent == null ? value : Quaternion.Inverse(parent.rotation) * value;
     }
 
-    public Vector3 forward => rotation * new Vector3(0f, 0f, 1f);
+    public Vector3 up => rotation * new Vector3(0f, 1f, 0f);
 
     public void Rotate(float xAngle, float yAngle, float zAngle) => localRotation = localRotation * Quaternion.Euler(xAngle, yAngle, zAngle);
 

@@ -25,6 +25,18 @@ public class BossTests : GameTest
     }
 
     [Fact]
+    public void DyingDuringTheWarningCallsOffTheBoss()
+    {
+        Do("click PlayButton", "wait 3", "score 40000");
+        Repeat(3, "touch PlayerGo Enemy(Clone)");
+        Do("wait 8");
+        Assert.Null(Find("BossShip(Clone)"));
+        Assert.Null(Find("WarningPanel"));
+        Do("click PlayButton", "score 40000");
+        Assert.NotNull(Find("WarningPanel"));
+    }
+
+    [Fact]
     public void TheFirstBossGunFiresFasterAtLowArmor()
     {
         RaiseFirstBoss();
