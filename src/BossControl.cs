@@ -41,7 +41,7 @@ BossGun.GetComponent<BossGun>().fireRate = 0.5f;
         }
 }
     public void PlayExplosion() {
-        GameObject explosion = (GameObject)Instantiate(ExplosionGo);
+        GameObject explosion = Instantiate(ExplosionGo);
         explosion.transform.position = transform.position;
     }
 }

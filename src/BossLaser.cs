@@ -17,7 +17,7 @@ public class BossLaser : MonoBehaviour {
 
         if (playerShip != null) {
             gameObject.GetComponent<AudioSource>().Play();
-            GameObject bulletEnemy = (GameObject)Instantiate(EnemyBulletGo);
+            GameObject bulletEnemy = Instantiate(EnemyBulletGo);
             bulletEnemy.transform.position = transform.position;
             Vector2 direction = - transform.position;
             bulletEnemy.GetComponent<EnemyBullet>().SetDirection(direction);

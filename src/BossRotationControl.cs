@@ -34,7 +34,7 @@ void OnTriggerEnter2D(Collider2D col) {
         rotationSpeed = 60;
     }
     public void PlayExplosion() {
-        GameObject explosion = (GameObject)Instantiate(ExplosionGo);
+        GameObject explosion = Instantiate(ExplosionGo);
 explosion.transform.position = transform.position;
     }
 }

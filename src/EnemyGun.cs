@@ -17,7 +17,7 @@ public GameObject EnemyBulletGo;
 
         if (playerShip != null) {
             gameObject.GetComponent<AudioSource>().Play();
-            GameObject bulletEnemy = (GameObject)Instantiate(EnemyBulletGo);
+            GameObject bulletEnemy = Instantiate(EnemyBulletGo);
             bulletEnemy.transform.position = transform.position;
             Vector2 direction = playerShip.transform.position - bulletEnemy.transform.position;
             bulletEnemy.GetComponent<EnemyBullet>().SetDirection(direction);

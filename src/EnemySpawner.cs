@@ -8,7 +8,7 @@ public class EnemySpawner : MonoBehaviour {
         // A random x along the top edge of the camera's view.
         Vector2 min = Camera.main.ViewportToWorldPoint(new Vector2(0, 0));
         Vector2 max = Camera.main.ViewportToWorldPoint(new Vector2(1, 1));
-        GameObject anEnemy = (GameObject)Instantiate(EnemyGo);
+        GameObject anEnemy = Instantiate(EnemyGo);
         anEnemy.transform.position = new Vector2(Random.Range(min.x, max.x), max.y);
     }
 

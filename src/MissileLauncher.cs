@@ -4,7 +4,7 @@ public class MissileLauncher : MonoBehaviour {
     public GameObject SeekingMissile;
 
     public void LaunchMissile () {
-        GameObject missile = (GameObject)Instantiate(SeekingMissile);
+        GameObject missile = Instantiate(SeekingMissile);
         missile.transform.position = transform.position;
     }
 }

@@ -20,7 +20,7 @@ public class OnHoldButton : MonoBehaviour, IPointerDownHandler, IPointerUpHandle
     }
 
     void Fire (GameObject bulletGo) {
-        GameObject bullet = (GameObject)Instantiate(bulletGo);
+        GameObject bullet = Instantiate(bulletGo);
         bullet.transform.position = GameObject.Find("PlayerGo").transform.position;
     }
 }

@@ -16,7 +16,7 @@ public class PlayerControl : MonoBehaviour {
 
     void Update () {
         if (Input.GetKeyDown("space")) {
-            GameObject bullet = (GameObject)Instantiate(PlayerBulletGo);
+            GameObject bullet = Instantiate(PlayerBulletGo);
             bullet.transform.position = transform.position;
         }
 
