@@ -26,10 +26,8 @@ public class GameScore : MonoBehaviour {
 
     void UpdateScoreTextUI()
     {
-        string temp;
         // The score is padded to seven digits with leading zeros, so 42 displays as 0000042.
-        temp = string.Format("{0:0000000}", score);
-        scoreTextUI.text = temp;
+        scoreTextUI.text = string.Format("{0:0000000}", score);
     }
 
     // Update is called once per frame
