@@ -19,8 +19,8 @@ public class ExtraLife : MonoBehaviour {
 
         // Viewport (0,0) is the bottom-left of the main camera view, so the pickup is removed once
         // it falls below the screen.
-        Vector2 upperCorner = Camera.main.ViewportToWorldPoint(new Vector2(0, 0));
-        if (transform.position.y < upperCorner.y)
+        Vector2 lowerCorner = Camera.main.ViewportToWorldPoint(new Vector2(0, 0));
+        if (transform.position.y < lowerCorner.y)
         {
             Destroy(gameObject);
         }
