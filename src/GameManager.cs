@@ -52,8 +52,8 @@ public class GameManager : MonoBehaviour {
     private bool CheckActiveBoss2;
     private GameObject BossFight;
     private GameObject BossFight2;
-    private bool Detect25Once;
-    private bool Detect80Once;
+    private bool DetectBossOnce;
+    private bool DetectBoss2Once;
     public GameObject BackgroundMusicManager;
     public GameObject WarningSoundObject;
     private int ScoreToSave;
@@ -89,8 +89,8 @@ public class GameManager : MonoBehaviour {
         pause = false;
         CheckActiveBoss = false;
         CheckActiveBoss2 = false;
-        Detect25Once = false;
-        Detect80Once = false;
+        DetectBossOnce = false;
+        DetectBoss2Once = false;
 
         ADtoLoad = true;
 
@@ -110,9 +110,9 @@ public class GameManager : MonoBehaviour {
     // Update is called once per frame
     void Update () {
         // The first boss triggers once the score reaches 40000 while under 200000. WarningSound
-        // sets Detect25Once straight away, so this branch runs on a single frame only, not on
+        // sets DetectBossOnce straight away, so this branch runs on a single frame only, not on
         // every frame of the 7 second warning.
-        if (scoreUITextGO.GetComponent<GameScore>().Score >= 40000 && scoreUITextGO.GetComponent<GameScore>().Score <= 199999 && GMState == GameManagerState.Gameplay && Detect25Once == false)
+        if (scoreUITextGO.GetComponent<GameScore>().Score >= 40000 && scoreUITextGO.GetComponent<GameScore>().Score <= 199999 && GMState == GameManagerState.Gameplay && DetectBossOnce == false)
         {
             // Waves stop before the warning so no new enemies appear during the boss fight; the
             // pickup and power-up spawners keep running.
@@ -130,9 +130,9 @@ public class GameManager : MonoBehaviour {
             }
 
             GameObject[] ExistingEnemyShip = GameObject.FindGameObjectsWithTag("EnemyShipTag");
-            foreach (GameObject tempTag in ExistingEnemyShip)
+            foreach (GameObject tempEnemyShip in ExistingEnemyShip)
             {
-                Destroy(tempTag,1f);
+                Destroy(tempEnemyShip,1f);
             }
 
             GameObject[] triadContainer = GameObject.FindGameObjectsWithTag("TriadContainer");
@@ -149,7 +149,7 @@ public class GameManager : MonoBehaviour {
             Invoke("ShowBoss", 7f);
         }
         //For 2nd boss
-        else if (scoreUITextGO.GetComponent<GameScore>().Score >= 150000 && scoreUITextGO.GetComponent<GameScore>().Score <= 499999 && GMState == GameManagerState.Gameplay && Detect80Once == false)
+        else if (scoreUITextGO.GetComponent<GameScore>().Score >= 150000 && scoreUITextGO.GetComponent<GameScore>().Score <= 499999 && GMState == GameManagerState.Gameplay && DetectBoss2Once == false)
         {
             enemySpawner.GetComponent<EnemySpawner>().UnscheduledEnemySpawner();
             enemySpawner2.GetComponent<EnemySpawner>().UnscheduledEnemySpawner();
@@ -168,9 +168,9 @@ public class GameManager : MonoBehaviour {
             }
 
             GameObject[] ExistingEnemyShip = GameObject.FindGameObjectsWithTag("EnemyShipTag");
-            foreach (GameObject tempTag in ExistingEnemyShip)
+            foreach (GameObject tempEnemyShip in ExistingEnemyShip)
             {
-                Destroy(tempTag, 1f);
+                Destroy(tempEnemyShip, 1f);
             }
 
             GameObject[] triadContainer = GameObject.FindGameObjectsWithTag("TriadContainer");
@@ -315,8 +315,8 @@ public class GameManager : MonoBehaviour {
                 }
 
                 // Resetting both flags lets both bosses trigger again in the next run.
-                Detect25Once = false;
-                Detect80Once = false;
+                DetectBossOnce = false;
+                DetectBoss2Once = false;
                 CheckActiveBoss = false;
                 CheckActiveBoss2 = false;
                 // A boss warning still running ends here, so its boss does not appear after the run.
@@ -345,11 +345,11 @@ public class GameManager : MonoBehaviour {
                 OrangeSpawner.GetComponent<BattleShipSpawner>().UnscheduledEnemySpawner();
 
                 GameObject[] ExistingEnemyShip = GameObject.FindGameObjectsWithTag("EnemyShipTag");
-                foreach (GameObject tempTag in ExistingEnemyShip)
+                foreach (GameObject tempEnemyShip in ExistingEnemyShip)
                 {
                     // The 1 second delay on Destroy leaves these objects on screen briefly while
                     // the game-over screen appears.
-                    Destroy(tempTag, 1f);
+                    Destroy(tempEnemyShip, 1f);
                 }
 
                 GameObject[] triadContainer = GameObject.FindGameObjectsWithTag("TriadContainer");
@@ -542,7 +542,7 @@ public class GameManager : MonoBehaviour {
         }
         // This is set again here in case ShowBoss is called without going through WarningSound
         // first.
-        Detect25Once = true;
+        DetectBossOnce = true;
     }
 
     public void ShowBoss2()
@@ -562,18 +562,18 @@ public class GameManager : MonoBehaviour {
             BackgroundMusicManager.GetComponent<BackgroundMusicManager>().audio1.clip = BackgroundMusicManager.GetComponent<BackgroundMusicManager>().otherClip[2];
             BackgroundMusicManager.GetComponent<BackgroundMusicManager>().audio1.Play();
         }
-        Detect80Once = true;
+        DetectBoss2Once = true;
     }
 
     public void WarningSound()
     {
-        Detect25Once = true;
+        DetectBossOnce = true;
         WarningSoundObject.GetComponent<AudioSource>().Play();
     }
 
     public void WarningSound2()
     {
-        Detect80Once = true;
+        DetectBoss2Once = true;
         WarningSoundObject.GetComponent<AudioSource>().Play();
     }
 }
