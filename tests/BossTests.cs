@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The bosses: issue 6.
+// The bosses.
 public class BossTests : GameTest
 {
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// The run and the player: issue 2's first job and issue 3's.
+// The run and the player.
 public class RunTests : GameTest
 {
     [Fact]

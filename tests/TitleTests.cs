@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// The title screen's services: issue 5.
+// The title screen's services.
 public class TitleTests : GameTest
 {
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Waves, pickups and the clock: issue 4.
+// Waves, pickups and the clock.
 public class WaveTests : GameTest
 {
     [Fact]
